@@ -1,0 +1,185 @@
+using Word = Microsoft.Office.Interop.Word;
+using System;
+using System.Windows.Forms;
+using System.Security.Cryptography.X509Certificates;
+
+namespace LC_WordDocument
+{
+    /// <summary>
+    /// Document-wide settings: styles, heading spacing, headers and footers, page numbers and the
+    /// table of contents.
+    /// </summary>
+    public class Ustawienia
+    {
+        private Document d;
+        public Ustawienia(Document document)
+        {
+            d = document;
+        }
+        /// <summary>
+        /// Has no null-WordApp guard, so it throws when Word failed to start.
+        /// </summary>
+        public void _PokazDokument()
+        {
+            d.WordApp.Visible = true;
+        }
+        /// <summary>
+        /// Every value is in points; 0 means leave it unchanged, so spacing cannot be set to
+        /// exactly zero here.
+        /// </summary>
+        public void _UstawOdstepyNaglowkow(float N_before = 0f, float N_lineSpacing = 0f, float N_after = 0f,
+            float H1_before = 0f, float H1_lineSpacing = 0f, float H1_after = 0f,
+            float H2_before = 0f, float H2_lineSpacing = 0f, float H2_after = 0f,
+            float H3_before = 0f, float H3_lineSpacing = 0f, float H3_after = 0f,
+            float H4_before = 0f, float H4_lineSpacing = 0f, float H4_after = 0f)
+        {
+            if (N_before != 0f) d.Normal.ParagraphFormat.SpaceBefore = N_before;
+            if (N_lineSpacing != 0f) d.Normal.ParagraphFormat.LineSpacing = N_lineSpacing;
+            if (N_after != 0f) d.Normal.ParagraphFormat.SpaceAfter = N_after;
+            if (H1_before != 0f) d.Heading1.ParagraphFormat.SpaceBefore = H1_before;
+            if (H1_lineSpacing != 0f) d.Heading1.ParagraphFormat.LineSpacing = H1_lineSpacing;
+            if (H1_after != 0f) d.Heading1.ParagraphFormat.SpaceAfter = H1_after;
+            if (H2_before != 0f) d.Heading2.ParagraphFormat.SpaceBefore = H2_before;
+            if (H2_lineSpacing != 0f) d.Heading2.ParagraphFormat.LineSpacing = H2_lineSpacing;
+            if (H2_after != 0f) d.Heading2.ParagraphFormat.SpaceAfter = H2_after;
+            if (H3_before != 0f) d.Heading3.ParagraphFormat.SpaceBefore = H3_before;
+            if (H3_lineSpacing != 0f) d.Heading3.ParagraphFormat.LineSpacing = H3_lineSpacing;
+            if (H3_after != 0f) d.Heading3.ParagraphFormat.SpaceAfter = H3_after;
+            if (H4_before != 0f) d.Heading4.ParagraphFormat.SpaceBefore = H4_before;
+            if (H4_lineSpacing != 0f) d.Heading4.ParagraphFormat.LineSpacing = H4_lineSpacing;
+            if (H4_after != 0f) d.Heading4.ParagraphFormat.SpaceAfter = H4_after;
+        }
+        /// <summary>
+        /// Sets the primary header in every section; the field is added first, then replaced when
+        /// Text is set at the end.
+        /// </summary>
+        public void _NaglowekGlowny(string text, float fontSize = 9f, string fontName = "Calibri", HorizontalAligment aligment = HorizontalAligment.left, Color fontColor = Color.Black) //Ficzer 20200301
+        {
+            if (d.WordApp == null) return; //Jezeli program nie zadzialal to nie wykonywac reszty 
+
+            foreach (Word.Section wordSection in d.document.Sections)
+            {
+                Word.Range footerRange = wordSection.Headers[Word.WdHeaderFooterIndex.wdHeaderFooterPrimary].Range;
+                // The PAGE field lasts only until footerRange.Text is assigned at the end of the
+                // loop.
+                footerRange.Fields.Add(footerRange, Word.WdFieldType.wdFieldPage);
+                d.Commands.SetRngAligment(footerRange, aligment);
+                d.Commands.SetRngTextColor(fontColor, footerRange);
+                footerRange.Font.Size = fontSize;
+                footerRange.Font.Name = fontName;
+                // Text is set after formatting, so it keeps the formatting already applied to the
+                // range.
+                footerRange.Text = text;
+            }
+        }
+        /// <summary>
+        /// Works only because the constructor turned on a separate first-page header and footer.
+        /// </summary>
+        public void _NaglowekNaPierwszejStronie(string text, float fontSize = 9f, string fontName = "Calibri", HorizontalAligment aligment = HorizontalAligment.left, Color fontColor = Color.Black) //Ficzer 20200301
+        {
+            if (d.WordApp == null) return; //Jezeli program nie zadzialal to nie wykonywac reszty 
+            foreach (Word.Section wordSection in d.document.Sections)
+            {
+                Word.Range footerRange = wordSection.Headers[Word.WdHeaderFooterIndex.wdHeaderFooterFirstPage].Range;
+                footerRange.Fields.Add(footerRange, Word.WdFieldType.wdFieldPage);
+                d.Commands.SetRngAligment(footerRange, aligment);
+                d.Commands.SetRngTextColor(fontColor, footerRange);
+                footerRange.Font.Size = fontSize;
+                footerRange.Font.Name = fontName;
+                footerRange.Text = text;
+            }
+        }
+        /// <summary>
+        /// Same order as the header: field, formatting, then text that replaces the field.
+        /// </summary>
+        public void _StopkaGlowna(string text, float fontSize = 9f, string fontName = "Calibri", HorizontalAligment aligment = HorizontalAligment.left, Color fontColor = Color.Black) //Ficzer 20200301
+        {
+            if (d.WordApp == null) return; //Jezeli program nie zadzialal to nie wykonywac reszty 
+
+            foreach (Word.Section wordSection in d.document.Sections)
+            {
+                Word.Range footerRange = wordSection.Footers[Word.WdHeaderFooterIndex.wdHeaderFooterPrimary].Range;
+                Word.HeaderFooter myFooter = wordSection.Footers[Word.WdHeaderFooterIndex.wdHeaderFooterPrimary];
+                footerRange.Fields.Add(footerRange, Word.WdFieldType.wdFieldPage);
+                d.Commands.SetRngAligment(footerRange, aligment);
+                d.Commands.SetRngTextColor(fontColor, footerRange);
+                footerRange.Font.Size = fontSize;
+                footerRange.Font.Name = fontName;
+                footerRange.Text = text;
+            }
+
+        }
+        /// <summary>
+        /// Fills the first-page footer, which is separate because of
+        /// DifferentFirstPageHeaderFooter.
+        /// </summary>
+        public void _StopkaNaPierwszejStronie(string text, float fontSize = 9f, string fontName = "Calibri", HorizontalAligment aligment = HorizontalAligment.left, Color fontColor = Color.Black) //Ficzer 20200301
+        {
+            if (d.WordApp == null) return; //Jezeli program nie zadzialal to nie wykonywac reszty 
+
+            foreach (Word.Section wordSection in d.document.Sections)
+            {
+                Word.Range footerRange = wordSection.Footers[Word.WdHeaderFooterIndex.wdHeaderFooterFirstPage].Range;
+                Word.HeaderFooter myFooter = wordSection.Footers[Word.WdHeaderFooterIndex.wdHeaderFooterPrimary];
+                footerRange.Fields.Add(footerRange, Word.WdFieldType.wdFieldPage);
+                d.Commands.SetRngAligment(footerRange, aligment);
+                d.Commands.SetRngTextColor(fontColor, footerRange);
+                footerRange.Font.Size = fontSize;
+                footerRange.Font.Name = fontName;
+                footerRange.Text = text;
+            }
+        }
+        /// <summary>
+        /// Page numbers always go in the primary footer; firstPageNumber sets whether page 1 is
+        /// numbered.
+        /// </summary>
+        public void _NumeracjaStron(bool firstPageNumber, HorizontalAligment aligment) //Ficzer 20200301
+        {
+            if (d.WordApp == null) return; //Jezeli program nie zadzialal to nie wykonywac reszty 
+            foreach (Word.Section wordSection in d.document.Sections)
+            {
+                Word.HeaderFooter footer = wordSection.Footers[Word.WdHeaderFooterIndex.wdHeaderFooterPrimary];
+                switch (aligment)
+                {
+                    case HorizontalAligment.center:
+                        footer.PageNumbers.Add(Word.WdPageNumberAlignment.wdAlignPageNumberCenter, firstPageNumber);
+                        break;
+                    case HorizontalAligment.left:
+                        footer.PageNumbers.Add(Word.WdPageNumberAlignment.wdAlignPageNumberLeft, firstPageNumber);
+                        break;
+                    case HorizontalAligment.right:
+                        footer.PageNumbers.Add(Word.WdPageNumberAlignment.wdAlignPageNumberRight, firstPageNumber);
+                        break;
+                    // Word has no justified page number, so justify falls back to center.
+                    case HorizontalAligment.justify:
+                        footer.PageNumbers.Add(Word.WdPageNumberAlignment.wdAlignPageNumberCenter, firstPageNumber);
+                        break;
+                    default:
+                        break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Adds the table of contents at the end of the document, with heading levels upper to
+        /// lower (1 to 3 by default).
+        /// </summary>
+        public void _WstawSpisTresci(int tableOfContentsID, int upperHeadingLevel = 1, int lowerHeadingLevel = 3) //Ficzer 20200301
+        {
+            var missing = System.Reflection.Missing.Value;
+            d.para = d.document.Paragraphs.Add();
+            Word.Range objPageBreakRange = d.para.Range;
+            // Built only from heading styles; refresh it with _AktualizujSpisTresci after adding
+            // headings.
+            Word.TableOfContents tblOfContents = d.document.TablesOfContents.Add(objPageBreakRange,true, upperHeadingLevel, lowerHeadingLevel, false, missing, true, true, missing, true, false, false);
+            d.SpisTresci.Add(new SpisTresciInfo { Id = tableOfContentsID, tblOfContents = tblOfContents });
+        }
+        public void _AktualizujSpisTresci(int tableOfContentsID) //Ficzer 20200301
+        {
+            // An unknown ID makes Find return null, so the next line throws.
+            SpisTresciInfo tblOfContentsInfo = d.SpisTresci.Find(x => x.Id == tableOfContentsID);
+            Word.TableOfContents tblOfContents = tblOfContentsInfo.tblOfContents;
+            tblOfContents.Update();
+        }
+    }
+}
