@@ -93,8 +93,8 @@ namespace LC_WordDocument
             ((Word._Document)document).Close(false, Type.Missing, Type.Missing);
             ((Word._Application)WordApp).Quit(false, Type.Missing, Type.Missing);
             
-            if (document != null) Marshal.ReleaseComObject(document);
-            if (WordApp != null) Marshal.ReleaseComObject(WordApp);
+            if (document != null && Marshal.IsComObject(document)) Marshal.ReleaseComObject(document);
+            if (WordApp != null && Marshal.IsComObject(WordApp)) Marshal.ReleaseComObject(WordApp);
 
             document = null;
             WordApp = null;

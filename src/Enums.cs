@@ -21,4 +21,14 @@ namespace LC_WordDocument
     public enum CaptionType { figure, table }
 
     public enum CellVerticalAligment { top , center, bottom }
+
+    /// <summary>
+    /// Word's plain border line styles.
+    /// </summary>
+    public enum LineStyle { none, single, dot, dashSmallGap, dashLargeGap, dashDot, dashDotDot, @double }
+
+    /// <summary>
+    /// Word's border widths, in points: width_025pkt is 0.25 pt.
+    /// </summary>
+    public enum LineWidth { width_025pkt, width_050pkt, width_075pkt, width_100pkt, width_150pkt, width_225pkt, width_300pkt, width_450pkt, width_600pkt }
 }

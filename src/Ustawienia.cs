@@ -17,6 +17,42 @@ namespace LC_WordDocument
             d = document;
         }
         /// <summary>
+        /// Takes Word's built-in styles into Document and sets their fonts: N_ is Normal, H1_ to H4_
+        /// the headings (H_fontColor for all four), C_ the captions and PN_ the page numbers.
+        /// </summary>
+        public void _UstawStyle(string N_fontName, float N_fontSize, Color N_fontColor,
+            float H1_fontSize, float H2_fontSize, float H3_fontSize, float H4_fontSize, Color H_fontColor,
+            float C_fontSize, Color C_fontColor, bool C_bold, bool C_underline, bool C_italics,
+            string PN_fontName, float PN_fontSize)
+        {
+            if (d.WordApp == null) return; //Jezeli program nie zadzialal to nie wykonywac reszty 
+            d.Normal = d.document.Styles[Word.WdBuiltinStyle.wdStyleNormal];
+            d.Heading1 = d.document.Styles[Word.WdBuiltinStyle.wdStyleHeading1];
+            d.Heading2 = d.document.Styles[Word.WdBuiltinStyle.wdStyleHeading2];
+            d.Heading3 = d.document.Styles[Word.WdBuiltinStyle.wdStyleHeading3];
+            d.Heading4 = d.document.Styles[Word.WdBuiltinStyle.wdStyleHeading4];
+            d.Caption = d.document.Styles[Word.WdBuiltinStyle.wdStyleCaption];
+            d.PageNumbers = d.document.Styles[Word.WdBuiltinStyle.wdStylePageNumber];
+            d.Normal.Font.Name = N_fontName;
+            d.Normal.Font.Size = N_fontSize;
+            d.Normal.Font.Color = d.Commands.GetColor(N_fontColor);
+            d.Heading1.Font.Size = H1_fontSize;
+            d.Heading2.Font.Size = H2_fontSize;
+            d.Heading3.Font.Size = H3_fontSize;
+            d.Heading4.Font.Size = H4_fontSize;
+            d.Heading1.Font.Color = d.Commands.GetColor(H_fontColor);
+            d.Heading2.Font.Color = d.Commands.GetColor(H_fontColor);
+            d.Heading3.Font.Color = d.Commands.GetColor(H_fontColor);
+            d.Heading4.Font.Color = d.Commands.GetColor(H_fontColor);
+            d.Caption.Font.Size = C_fontSize;
+            d.Caption.Font.Color = d.Commands.GetColor(C_fontColor);
+            d.Caption.Font.Bold = C_bold ? 1 : 0;
+            d.Caption.Font.Underline = C_underline ? Word.WdUnderline.wdUnderlineSingle : Word.WdUnderline.wdUnderlineNone;
+            d.Caption.Font.Italic = C_italics ? 1 : 0;
+            d.PageNumbers.Font.Name = PN_fontName;
+            d.PageNumbers.Font.Size = PN_fontSize;
+        }
+        /// <summary>
         /// Has no null-WordApp guard, so it throws when Word failed to start.
         /// </summary>
         public void _PokazDokument()
