@@ -32,8 +32,8 @@ namespace Microsoft.Office.Interop.Word
             get => visible;
             set
             {
-                visible = Alive(value);
-                if (value) documents.Active.Print(Console.Out);
+                if (Alive(value) && !visible) documents.Active.Print(Console.Out);
+                visible = value;
             }
         }
 
