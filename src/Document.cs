@@ -90,6 +90,7 @@ namespace LC_WordDocument
         /// </summary>
         public void _ZamknijOrazUsunProces()
         {
+            if (WordApp == null) return; //Jezeli program nie zadzialal to nie wykonywac reszty 
             ((Word._Document)document).Close(false, Type.Missing, Type.Missing);
             ((Word._Application)WordApp).Quit(false, Type.Missing, Type.Missing);
             

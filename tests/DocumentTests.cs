@@ -242,6 +242,7 @@ namespace LC_WordDocument.Tests
             Word.Document document = d.document;
             Word.Application word = d.WordApp;
             d._ZamknijOrazUsunProces();
+            d._ZamknijOrazUsunProces();
             Assert.Null(d.document);
             Assert.Null(d.WordApp);
             Assert.Throws<InvalidOperationException>(() => document.Range());
