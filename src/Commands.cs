@@ -106,7 +106,7 @@ namespace LC_WordDocument
         /// </summary>
         internal void podzialStrony(Word.Document document)
         {
-            object breakPosition = document.Range().StoryLength - 2;
+            object breakPosition = document.Range().StoryLength - 1;
             document.Range(ref breakPosition, ref breakPosition).InsertBreak(Word.WdBreakType.wdPageBreak);
         }
     }

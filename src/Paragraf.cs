@@ -41,9 +41,9 @@ namespace LC_WordDocument
         {
             if (d.WordApp == null) return; //Jezeli program nie zadzialal to nie wykonywac reszty 
 
-            // StoryLength minus 2 puts a collapsed range just before the final paragraph mark, so
+            // StoryLength minus 1 puts a collapsed range just before the final paragraph mark, so
             // text goes into the last paragraph.
-            object lastParagraphNumber = d.document.Range().StoryLength - 2;
+            object lastParagraphNumber = d.document.Range().StoryLength - 1;
             Word.Range rng = d.document.Range(ref lastParagraphNumber, ref lastParagraphNumber);
 
             // Text replaces the collapsed range, and the range then spans the new text, so the

@@ -103,12 +103,11 @@ namespace LC_WordDocument.Tests
         }
 
         [Fact]
-        public void WritesFormattedTextIntoTheParagraphBeforeTheLastOne()
+        public void WritesFormattedTextAtTheEndOfTheLastParagraph()
         {
-            d.Paragraf._Enter(1);
             d.Paragraf._DopiszTekstDoParagrafu("Ala ", bold: true);
             d.Paragraf._DopiszTekstDoParagrafu("ma kota", false, true, true, Color.Red, Color.Yellow, 14f, "Arial");
-            Assert.Equal("Ala ma kota\r\r", d.document.Range().Text);
+            Assert.Equal("Ala ma kota\r", d.document.Range().Text);
             Assert.Equal(1, Range(0, 4).Font.Bold);
             Assert.Equal(0, Range(0, 4).Font.Italic);
             Word.Font font = Range(4, 11).Font;
@@ -128,7 +127,7 @@ namespace LC_WordDocument.Tests
             d.Paragraf._DopiszTekstDoParagrafu("A");
             d.Paragraf._PodzialStrony();
             d.Paragraf._DopiszTekstDoParagrafu("B");
-            Assert.Equal("A\fB\r\r", d.document.Range().Text);
+            Assert.Equal("\rA\fB\r", d.document.Range().Text);
         }
 
         [Fact]

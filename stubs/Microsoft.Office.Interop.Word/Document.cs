@@ -46,6 +46,7 @@ namespace Microsoft.Office.Interop.Word
         public Range Range(ref object Start, ref object End)
         {
             if (closed) throw new InvalidOperationException("The document is closed.");
+            if (Convert.ToInt32(Start) < 0 || Convert.ToInt32(End) < 0) throw new ArgumentOutOfRangeException(nameof(Start), "Value out of range.");
             int length = StoryText().Length;
             return new Range(this, Math.Max(0, Math.Min(Convert.ToInt32(Start), length)), Math.Max(0, Math.Min(Convert.ToInt32(End), length)));
         }
