@@ -21,10 +21,11 @@ namespace LC_WordDocument
             d.Commands.podzialStrony(d.document);
         }
         /// <summary>
-        /// Zero or negative lineNumbers adds nothing; there is no null-WordApp guard here.
+        /// Zero or negative lineNumbers adds nothing.
         /// </summary>
         public void _Enter(int lineNumbers) //Ficzer 20200301
         {
+            if (d.WordApp == null) return; //Jezeli program nie zadzialal to nie wykonywac reszty 
             // The range covers the whole document, so each break is appended after the last
             // paragraph.
             Word.Range rng = d.document.Range();

@@ -52,11 +52,9 @@ namespace LC_WordDocument
             d.PageNumbers.Font.Name = PN_fontName;
             d.PageNumbers.Font.Size = PN_fontSize;
         }
-        /// <summary>
-        /// Has no null-WordApp guard, so it throws when Word failed to start.
-        /// </summary>
         public void _PokazDokument()
         {
+            if (d.WordApp == null) return; //Jezeli program nie zadzialal to nie wykonywac reszty 
             d.WordApp.Visible = true;
         }
         /// <summary>
@@ -69,6 +67,7 @@ namespace LC_WordDocument
             float H3_before = 0f, float H3_lineSpacing = 0f, float H3_after = 0f,
             float H4_before = 0f, float H4_lineSpacing = 0f, float H4_after = 0f)
         {
+            if (d.WordApp == null) return; //Jezeli program nie zadzialal to nie wykonywac reszty 
             if (N_before != 0f) d.Normal.ParagraphFormat.SpaceBefore = N_before;
             if (N_lineSpacing != 0f) d.Normal.ParagraphFormat.LineSpacing = N_lineSpacing;
             if (N_after != 0f) d.Normal.ParagraphFormat.SpaceAfter = N_after;
@@ -202,6 +201,7 @@ namespace LC_WordDocument
         /// </summary>
         public void _WstawSpisTresci(int tableOfContentsID, int upperHeadingLevel = 1, int lowerHeadingLevel = 3) //Ficzer 20200301
         {
+            if (d.WordApp == null) return; //Jezeli program nie zadzialal to nie wykonywac reszty 
             var missing = System.Reflection.Missing.Value;
             d.para = d.document.Paragraphs.Add();
             Word.Range objPageBreakRange = d.para.Range;
@@ -212,6 +212,7 @@ namespace LC_WordDocument
         }
         public void _AktualizujSpisTresci(int tableOfContentsID) //Ficzer 20200301
         {
+            if (d.WordApp == null) return; //Jezeli program nie zadzialal to nie wykonywac reszty 
             // An unknown ID makes Find return null, so the next line throws.
             SpisTresciInfo tblOfContentsInfo = d.SpisTresci.Find(x => x.Id == tableOfContentsID);
             Word.TableOfContents tblOfContents = tblOfContentsInfo.tblOfContents;

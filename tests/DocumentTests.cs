@@ -242,6 +242,10 @@ namespace LC_WordDocument.Tests
             Word.Application word = d.WordApp;
             d._ZamknijOrazUsunProces();
             d._ZamknijOrazUsunProces();
+            d.Ustawienia._WstawSpisTresci(1);
+            d.Ustawienia._AktualizujSpisTresci(1);
+            d.Paragraf._Enter(1);
+            d.Ustawienia._PokazDokument();
             Assert.Null(d.document);
             Assert.Null(d.WordApp);
             Assert.Throws<InvalidOperationException>(() => document.Range());
