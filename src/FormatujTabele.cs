@@ -20,9 +20,9 @@ namespace LC_WordDocument
         public void _UstawWysokoscWierszy(int tableID, int rowNumber, int height)    //Dotyczy komórek - ficzer 20200301
         {
             if (d.WordApp == null) return; //Jezeli program nie zadzialal to nie wykonywac reszty 
-            TableInfo tblWizaTableInfo = d.Tables.Find(x => x.Id == tableID);
-            Word.Table tblWizaTable = tblWizaTableInfo.Tbl;
-            tblWizaTable.Rows[rowNumber].Height = height;
+            TableInfo tableInfo = d.Tables.Find(x => x.Id == tableID);
+            Word.Table table = tableInfo.Tbl;
+            table.Rows[rowNumber].Height = height;
         }
         /// <summary>
         /// Width is in points; merged cells can make Columns indexing fail in Word.
@@ -30,9 +30,9 @@ namespace LC_WordDocument
         public void _UstawSzerokoscKolumny(int tableID, int columnNumber, int width) //Dotyczy komórek - ficzer 20200301
         {
             if (d.WordApp == null) return; //Jezeli program nie zadzialal to nie wykonywac reszty 
-            TableInfo tblWizaTableInfo = d.Tables.Find(x => x.Id == tableID);
-            Word.Table tblWizaTable = tblWizaTableInfo.Tbl;
-            tblWizaTable.Columns[columnNumber].Width = width;
+            TableInfo tableInfo = d.Tables.Find(x => x.Id == tableID);
+            Word.Table table = tableInfo.Tbl;
+            table.Columns[columnNumber].Width = width;
         }
         /// <summary>
         /// Fits column widths to the content entered so far, so call it after filling cells.
@@ -40,9 +40,9 @@ namespace LC_WordDocument
         public void _DopasujSzerokoscKolumn(int tableID) //Dotyczy komórek - ficzer 20200301
         {
             if (d.WordApp == null) return; //Jezeli program nie zadzialal to nie wykonywac reszty 
-            TableInfo tblWizaTableInfo = d.Tables.Find(x => x.Id == tableID);
-            Word.Table tblWizaTable = tblWizaTableInfo.Tbl;
-            tblWizaTable.Columns.AutoFit();
+            TableInfo tableInfo = d.Tables.Find(x => x.Id == tableID);
+            Word.Table table = tableInfo.Tbl;
+            table.Columns.AutoFit();
         }
         /// <summary>
         /// Works through the Selection, so the user's cursor moves to the formatted cells.

@@ -44,8 +44,8 @@ namespace LC_WordDocument
 
             // StoryLength minus 1 puts a collapsed range just before the final paragraph mark, so
             // text goes into the last paragraph.
-            object lastParagraphNumber = d.document.Range().StoryLength - 1;
-            Word.Range rng = d.document.Range(ref lastParagraphNumber, ref lastParagraphNumber);
+            object lastParagraphEnd = d.document.Range().StoryLength - 1;
+            Word.Range rng = d.document.Range(ref lastParagraphEnd, ref lastParagraphEnd);
 
             // Text replaces the collapsed range, and the range then spans the new text, so the
             // formatting below touches only it.

@@ -53,9 +53,9 @@ namespace LC_WordDocument
         public void _WpiszWartoscDoKomorki(int tableID, int columnNumber, int rowNumber, string text) //Ficzer 20200301, row and column type int
         {
             if (d.WordApp == null) return; //Jezeli program nie zadzialal to nie wykonywac reszty 
-            TableInfo tblWizaTableInfo = d.Tables.Find(x => x.Id == tableID);
-            Word.Table tblWizaTable = tblWizaTableInfo.Tbl;
-            tblWizaTable.Cell(rowNumber, columnNumber).Range.Text = text;
+            TableInfo tableInfo = d.Tables.Find(x => x.Id == tableID);
+            Word.Table table = tableInfo.Tbl;
+            table.Cell(rowNumber, columnNumber).Range.Text = text;
         }
     }
 }

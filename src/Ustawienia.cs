@@ -94,17 +94,17 @@ namespace LC_WordDocument
 
             foreach (Word.Section wordSection in d.document.Sections)
             {
-                Word.Range footerRange = wordSection.Headers[Word.WdHeaderFooterIndex.wdHeaderFooterPrimary].Range;
-                // The PAGE field lasts only until footerRange.Text is assigned at the end of the
+                Word.Range headerRange = wordSection.Headers[Word.WdHeaderFooterIndex.wdHeaderFooterPrimary].Range;
+                // The PAGE field lasts only until headerRange.Text is assigned at the end of the
                 // loop.
-                footerRange.Fields.Add(footerRange, Word.WdFieldType.wdFieldPage);
-                d.Commands.SetRngAligment(footerRange, aligment);
-                d.Commands.SetRngTextColor(fontColor, footerRange);
-                footerRange.Font.Size = fontSize;
-                footerRange.Font.Name = fontName;
+                headerRange.Fields.Add(headerRange, Word.WdFieldType.wdFieldPage);
+                d.Commands.SetRngAligment(headerRange, aligment);
+                d.Commands.SetRngTextColor(fontColor, headerRange);
+                headerRange.Font.Size = fontSize;
+                headerRange.Font.Name = fontName;
                 // Text is set after formatting, so it keeps the formatting already applied to the
                 // range.
-                footerRange.Text = text;
+                headerRange.Text = text;
             }
         }
         /// <summary>
@@ -115,13 +115,13 @@ namespace LC_WordDocument
             if (d.WordApp == null) return; //Jezeli program nie zadzialal to nie wykonywac reszty 
             foreach (Word.Section wordSection in d.document.Sections)
             {
-                Word.Range footerRange = wordSection.Headers[Word.WdHeaderFooterIndex.wdHeaderFooterFirstPage].Range;
-                footerRange.Fields.Add(footerRange, Word.WdFieldType.wdFieldPage);
-                d.Commands.SetRngAligment(footerRange, aligment);
-                d.Commands.SetRngTextColor(fontColor, footerRange);
-                footerRange.Font.Size = fontSize;
-                footerRange.Font.Name = fontName;
-                footerRange.Text = text;
+                Word.Range headerRange = wordSection.Headers[Word.WdHeaderFooterIndex.wdHeaderFooterFirstPage].Range;
+                headerRange.Fields.Add(headerRange, Word.WdFieldType.wdFieldPage);
+                d.Commands.SetRngAligment(headerRange, aligment);
+                d.Commands.SetRngTextColor(fontColor, headerRange);
+                headerRange.Font.Size = fontSize;
+                headerRange.Font.Name = fontName;
+                headerRange.Text = text;
             }
         }
         /// <summary>
@@ -204,10 +204,10 @@ namespace LC_WordDocument
             if (d.WordApp == null) return; //Jezeli program nie zadzialal to nie wykonywac reszty 
             var missing = System.Reflection.Missing.Value;
             d.para = d.document.Paragraphs.Add();
-            Word.Range objPageBreakRange = d.para.Range;
+            Word.Range tableOfContentsRange = d.para.Range;
             // Built only from heading styles; refresh it with _AktualizujSpisTresci after adding
             // headings.
-            Word.TableOfContents tblOfContents = d.document.TablesOfContents.Add(objPageBreakRange,true, upperHeadingLevel, lowerHeadingLevel, false, missing, true, true, missing, true, false, false);
+            Word.TableOfContents tblOfContents = d.document.TablesOfContents.Add(tableOfContentsRange,true, upperHeadingLevel, lowerHeadingLevel, false, missing, true, true, missing, true, false, false);
             d.SpisTresci.Add(new SpisTresciInfo { Id = tableOfContentsID, tblOfContents = tblOfContents });
         }
         public void _AktualizujSpisTresci(int tableOfContentsID) //Ficzer 20200301
