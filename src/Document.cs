@@ -3,8 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using System.Drawing.Text;
-using System.Security.Policy;
 
 
 namespace LC_WordDocument

@@ -1,7 +1,6 @@
 using Word = Microsoft.Office.Interop.Word;
 using System;
 using System.Windows.Forms;
-using System.Security.Cryptography.X509Certificates;
 
 namespace LC_WordDocument
 {

@@ -1,7 +1,6 @@
 using Word = Microsoft.Office.Interop.Word;
 using System;
 using System.Windows.Forms;
-using System.Security.Cryptography.X509Certificates;
 
 namespace LC_WordDocument
 {
@@ -134,7 +133,6 @@ namespace LC_WordDocument
             foreach (Word.Section wordSection in d.document.Sections)
             {
                 Word.Range footerRange = wordSection.Footers[Word.WdHeaderFooterIndex.wdHeaderFooterPrimary].Range;
-                Word.HeaderFooter myFooter = wordSection.Footers[Word.WdHeaderFooterIndex.wdHeaderFooterPrimary];
                 footerRange.Fields.Add(footerRange, Word.WdFieldType.wdFieldPage);
                 d.Commands.SetRngAligment(footerRange, aligment);
                 d.Commands.SetRngTextColor(fontColor, footerRange);
@@ -155,7 +153,6 @@ namespace LC_WordDocument
             foreach (Word.Section wordSection in d.document.Sections)
             {
                 Word.Range footerRange = wordSection.Footers[Word.WdHeaderFooterIndex.wdHeaderFooterFirstPage].Range;
-                Word.HeaderFooter myFooter = wordSection.Footers[Word.WdHeaderFooterIndex.wdHeaderFooterPrimary];
                 footerRange.Fields.Add(footerRange, Word.WdFieldType.wdFieldPage);
                 d.Commands.SetRngAligment(footerRange, aligment);
                 d.Commands.SetRngTextColor(fontColor, footerRange);
