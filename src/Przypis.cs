@@ -18,8 +18,8 @@ namespace LC_WordDocument
             if (d.WordApp == null) return; //Jezeli program nie zadzialal to nie wykonywac reszty 
             // An unknown pictureID makes Find return null, so this line throws.
             d.Shapes.Find(x => x.Id == pictureID).shape.Select();
-            // Caption text follows the Figure label and number; true excludes the label, unlike
-            // the table caption below.
+            // Caption text follows the Figure label and number; the fourth argument is the position,
+            // so true puts the caption below the picture, and false in the table caption puts it above.
             d.WordApp.Selection.InsertCaption(Word.WdCaptionLabelID.wdCaptionFigure, text, d.misValue, true, d.misValue);
             d.Commands.SetSelectionAligment(d.WordApp, aligment);
         }

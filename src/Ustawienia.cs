@@ -199,12 +199,11 @@ namespace LC_WordDocument
         public void _WstawSpisTresci(int tableOfContentsID, int upperHeadingLevel = 1, int lowerHeadingLevel = 3) //Ficzer 20200301
         {
             if (d.WordApp == null) return; //Jezeli program nie zadzialal to nie wykonywac reszty 
-            var missing = System.Reflection.Missing.Value;
             d.para = d.document.Paragraphs.Add();
             Word.Range tableOfContentsRange = d.para.Range;
             // Built only from heading styles; refresh it with _AktualizujSpisTresci after adding
             // headings.
-            Word.TableOfContents tblOfContents = d.document.TablesOfContents.Add(tableOfContentsRange,true, upperHeadingLevel, lowerHeadingLevel, false, missing, true, true, missing, true, false, false);
+            Word.TableOfContents tblOfContents = d.document.TablesOfContents.Add(tableOfContentsRange,true, upperHeadingLevel, lowerHeadingLevel, false, d.misValue, true, true, d.misValue, true, false, false);
             d.SpisTresci.Add(new SpisTresciInfo { Id = tableOfContentsID, tblOfContents = tblOfContents });
         }
         public void _AktualizujSpisTresci(int tableOfContentsID) //Ficzer 20200301
