@@ -46,9 +46,10 @@ namespace Microsoft.Office.Interop.Word
         public Range Range(ref object Start, ref object End)
         {
             if (closed) throw new InvalidOperationException("The document is closed.");
-            if (Convert.ToInt32(Start) < 0 || Convert.ToInt32(End) < 0) throw new ArgumentOutOfRangeException(nameof(Start), "Value out of range.");
+            int start = Convert.ToInt32(Start), end = Convert.ToInt32(End);
+            if (start < 0 || end < 0) throw new ArgumentOutOfRangeException(nameof(Start), "Value out of range.");
             int length = StoryText().Length;
-            return new Range(this, Math.Max(0, Math.Min(Convert.ToInt32(Start), length)), Math.Max(0, Math.Min(Convert.ToInt32(End), length)));
+            return new Range(this, Math.Min(start, length), Math.Min(end, length));
         }
 
         public void Close(object SaveChanges, object OriginalFormat, object RouteDocument) => closed = true;
